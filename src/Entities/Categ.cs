@@ -1,0 +1,7 @@
+namespace com.weldetix.meditationssourire.Entities
+{
+    public enum Categ
+    {
+        Enfant, Adulte, Conte, Chant
+    }
+}

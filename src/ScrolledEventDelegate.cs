@@ -1,0 +1,4 @@
+namespace com.weldetix.meditationssourire
+{
+    public delegate void ScrolledEventDelegate(object sender, ScrolledEventArgs args);
+}
