@@ -1,4 +1,6 @@
 namespace com.weldetix.meditationssourire
 {
     public delegate void ScrolledEventDelegate(object sender, ScrolledEventArgs args);
+
+    public class ScrolledEventArgs : System.EventArgs { }
 }

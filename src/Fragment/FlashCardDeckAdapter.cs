@@ -9,19 +9,23 @@ namespace com.weldetix.meditationssourire.Fragment
     class FlashCardDeckAdapter : FragmentPagerAdapter
     {
         public List<HomeFragment> frags;
+        AuthorFragment authfrag;
 
         public FlashCardDeckAdapter(FragmentManager fm, List<HomeFragment> frags, AuthorFragment authfrag) : base(fm)
         {
             this.frags = frags;
+            this.authfrag = authfrag;
         }
 
-        public override int Count => frags.Count;
+        public override int Count => frags.Count + 1;
 
-        public override Android.Support.V4.App.Fragment GetItem(int position) => frags[position] ?? HomeFragment.newInstance(frags[position]);
+        public override Android.Support.V4.App.Fragment GetItem(int position) => position == 0 ? authfrag : frags[position - 1] ?? HomeFragment.newInstance(frags[position - 1]);
 
         public override ICharSequence GetPageTitleFormatted(int position)
         {
-            switch(frags[position].categ)
+            if (position == 0)
+                return new Java.Lang.String("Accueil");
+            switch(frags[position - 1].categ)
             {
                 case Categ.Enfant:
                     return new Java.Lang.String("Enfants");
