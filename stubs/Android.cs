@@ -192,7 +192,7 @@ namespace Android.Widget
     {
         public event EventHandler<ItemClickEventArgs> ItemClick;
 
-        public void PerformItemClick(int position) => ItemClick?.Invoke(this, new ItemClickEventArgs(position));
+        public void PerformItemClick(int position) => ItemClick?.Invoke(this, new(position));
 
         public BaseAdapter Adapter
         {

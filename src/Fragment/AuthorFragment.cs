@@ -13,6 +13,8 @@ namespace com.weldetix.meditationssourire.Fragment
         public MainActivity context;
         public Categ categ;
 
+        public AuthorFragment() { }
+
         public AuthorFragment(MainActivity context, Categ categ)
         {
             this.context = context;

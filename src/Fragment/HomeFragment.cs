@@ -13,6 +13,8 @@ namespace com.weldetix.meditationssourire.Fragment
         public MainActivity context;
         public Categ categ; 
 
+        public HomeFragment() { }
+
         public HomeFragment(MainActivity context, Categ categ)
         {
             this.context = context;
