@@ -23,8 +23,7 @@ namespace com.weldetix.meditationssourire.Fragment
 
         public static AuthorFragment newInstance(AuthorFragment hf)
         {
-            var fragment = new AuthorFragment(hf.context, hf.categ);
-            return fragment;
+            return new AuthorFragment(hf.context, hf.categ);
         }
 
         public override void OnCreate(Bundle savedInstanceState)

@@ -23,8 +23,7 @@ namespace com.weldetix.meditationssourire.Fragment
 
         public static HomeFragment newInstance(HomeFragment hf)
         {
-            var fragment = new HomeFragment(hf.context, hf.categ);
-            return fragment;
+            return new HomeFragment(hf.context, hf.categ);
         }
         
         public override void OnCreate(Bundle savedInstanceState)
