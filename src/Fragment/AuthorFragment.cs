@@ -21,9 +21,9 @@ namespace com.weldetix.meditationssourire.Fragment
             this.categ = categ;
         }
 
-        public static AuthorFragment newInstance(AuthorFragment hf)
+        public static AuthorFragment newInstance(AuthorFragment af)
         {
-            return new AuthorFragment(hf.context, hf.categ);
+            return new AuthorFragment(af.context, af.categ);
         }
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -72,15 +72,15 @@ namespace com.weldetix.meditationssourire.Fragment
             };
             livre2.Click += (sender, e) =>
             {
-                Android.Content.Intent intent2 = new Android.Content.Intent(context, typeof(BrowserActivity));
-                intent2.PutExtra("link", "https://www.amazon.fr/Enchantements-Soir-Histoires-Mère-Veilleuse-ebook/dp/B07CB4LKCP/ref=sr_1_2?ie=UTF8&qid=1542199597&sr=8-2&keywords=marie+durand");
-                context.StartActivity(intent2);
+                Android.Content.Intent intent = new Android.Content.Intent(context, typeof(BrowserActivity));
+                intent.PutExtra("link", "https://www.amazon.fr/Enchantements-Soir-Histoires-Mère-Veilleuse-ebook/dp/B07CB4LKCP/ref=sr_1_2?ie=UTF8&qid=1542199597&sr=8-2&keywords=marie+durand");
+                context.StartActivity(intent);
             };
             livre3.Click += (sender, e) =>
             {
-                Android.Content.Intent intent3 = new Android.Content.Intent(context, typeof(BrowserActivity));
-                intent3.PutExtra("link", "https://www.amazon.fr/Mon-moment-relax-Méditations-ludiques/dp/1729148727/ref=sr_1_1?ie=UTF8&qid=1542199597&sr=8-1&keywords=marie+durand");
-                context.StartActivity(intent3);
+                Android.Content.Intent intent = new Android.Content.Intent(context, typeof(BrowserActivity));
+                intent.PutExtra("link", "https://www.amazon.fr/Mon-moment-relax-Méditations-ludiques/dp/1729148727/ref=sr_1_1?ie=UTF8&qid=1542199597&sr=8-1&keywords=marie+durand");
+                context.StartActivity(intent);
             };
 
             base.OnCreate(savedInstanceState);
